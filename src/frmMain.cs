@@ -81,46 +81,44 @@ namespace Crysis_Wars_Launcher
             }
             baseUrl = proto + url;
 
-            lockControls();
-            updateCheck();
-            unlockControls();
+            cmdUpdateCheck_Click(sender, e);
         }
 
         private void SetDefaultLanguage()
         {
-            Language def = Language.EN;
+            Language def = Language.English;
             // fallback to english
             if (CultureInfo.CurrentCulture.TwoLetterISOLanguageName == "es")
             {
-                def = Language.ES;
+                def = Language.Spanish;
             }
 			else if (CultureInfo.CurrentCulture.TwoLetterISOLanguageName == "ru")
             {
-                def = Language.RU;
+                def = Language.Russian;
             }
             else if (CultureInfo.CurrentCulture.TwoLetterISOLanguageName == "de")
             {
-                def = Language.DE;
+                def = Language.German;
             }
             else if (CultureInfo.CurrentCulture.TwoLetterISOLanguageName == "pl")
             {
-                def = Language.PL;
+                def = Language.Polish;
             }
             else if (CultureInfo.CurrentCulture.TwoLetterISOLanguageName == "cs")
             {
-                def = Language.CS;
+                def = Language.Czech;
             }
             else if (CultureInfo.CurrentCulture.TwoLetterISOLanguageName == "fr")
             {
-                def = Language.FR;
+                def = Language.French;
             }
             else if (CultureInfo.CurrentCulture.TwoLetterISOLanguageName == "hu")
             {
-                def = Language.HU;
+                def = Language.Hungarian;
             }
             else if (CultureInfo.CurrentCulture.TwoLetterISOLanguageName == "it")
             {
-                def = Language.IT;
+                def = Language.Italian;
             }
             langId = (int)def;
             languageSelectBox.SelectedIndex = langId;
@@ -138,7 +136,7 @@ namespace Crysis_Wars_Launcher
             }
             catch (Exception)
             {
-                Log(msg.Get(Message.ERROR_READ_SETTING));
+                Log(msg.Get(Message.FailedToReadSettings));
             }
         }
 
@@ -154,11 +152,11 @@ namespace Crysis_Wars_Launcher
         
         private void updateCheck()
         {
-            Log(msg.Get(Message.CHECKING_FOR_UPDATES));
+            Log(msg.Get(Message.UpdateCheckStart));
             try
             {
                 config = new ValidationConfig(baseUrl, this);
-                Log(msg.Get(Message.UPDATE_CHECK_COMPLETE));
+                Log(msg.Get(Message.UpdateCheckComplete));
             }
             catch (Exception err)
             {
@@ -171,8 +169,8 @@ namespace Crysis_Wars_Launcher
         {
             if(config == null)
             {
-                lblInstalledVersion.Text = msg.Get(Message.UNKNOWN);
-                lblLatestVersion.Text = msg.Get(Message.UNKNOWN);
+                lblInstalledVersion.Text = msg.Get(Message.Unknown);
+                lblLatestVersion.Text = msg.Get(Message.Unknown);
             }
             else
             {
@@ -222,7 +220,7 @@ namespace Crysis_Wars_Launcher
             catch (Exception err)
             {
                 gameProcess = null;
-                Log(msg.Get(Message.FAIL_LAUNCH_GAME)+ err.Message);
+                Log(msg.Get(Message.UnableToLaunchGameError)+ err.Message);
                 return;
             }
 
@@ -250,7 +248,7 @@ namespace Crysis_Wars_Launcher
             {
                 cmdRepair.Enabled = true;
                 cmdUpdate.Enabled = true;
-                if (lblInstalledVersion.Text != msg.Get(Message.UNKNOWN) && lblInstalledVersion.Text != "0")
+                if (lblInstalledVersion.Text != msg.Get(Message.Unknown) && lblInstalledVersion.Text != "0")
                 {
                     cmdLaunch.Enabled = true;
                 }
@@ -264,7 +262,7 @@ namespace Crysis_Wars_Launcher
             unlockControls();
             if (config != null && config.updateRequired())
             {
-                Log(msg.Get(Message.NEW_VERSION_FOUND) + lblLatestVersion.Text);
+                Log(msg.Get(Message.NewUpdateFound) + lblLatestVersion.Text);
             }
         }
 
@@ -277,11 +275,11 @@ namespace Crysis_Wars_Launcher
         {
             if(config == null)
             {
-                Log(msg.Get(Message.NO_CONFIG_UNABLE_TO_UPDATE));
+                Log(msg.Get(Message.ConfigNotFoundError_InstallUpdate));
             }
-            else if(lblInstalledVersion.Text == lblLatestVersion.Text && lblInstalledVersion.Text != msg.Get(Message.UNKNOWN))
+            else if(lblInstalledVersion.Text == lblLatestVersion.Text && lblInstalledVersion.Text != msg.Get(Message.Unknown))
             {
-                Log(msg.Get(Message.INSTALLED_VERSION_UP_TO_DATE));
+                Log(msg.Get(Message.NoPatchNeeded));
             }
             else if(config.getCurrentTimestamp() == 0 && File.Exists("Support" + Path.DirectorySeparatorChar + "CrysisNotices.rtf"))
             {
@@ -290,7 +288,7 @@ namespace Crysis_Wars_Launcher
             else
             {
                 lockControls();
-                Log(msg.Get(Message.UPDATING));
+                Log(msg.Get(Message.UpdateStart));
                 config.updateAll();
             }
         }
@@ -302,11 +300,11 @@ namespace Crysis_Wars_Launcher
             if(success)
             {
                 updateVersionLabels();
-                Log(msg.Get(Message.UPDATE_COMPLETE));
+                Log(msg.Get(Message.UpdateComplete));
             }
             else
             {
-                Log(msg.Get(Message.UPDATE_FAILED));
+                Log(msg.Get(Message.UpdateFail));
             }
 
             SetGameLanguage();
@@ -318,7 +316,7 @@ namespace Crysis_Wars_Launcher
         {
             if(config == null)
             {
-                Log(msg.Get(Message.NO_CONFIG_UNABLE_TO_REPAIR));
+                Log(msg.Get(Message.ConfigNotFoundError_Repair));
             }
             else
             {
@@ -328,7 +326,7 @@ namespace Crysis_Wars_Launcher
 
         private void repairStart()
         {
-            Log(msg.Get(Message.REPAIRING));
+            Log(msg.Get(Message.RepairStart));
             lockControls();
             pBar.Minimum = 0;
             pBar.Value = 0;
@@ -344,12 +342,12 @@ namespace Crysis_Wars_Launcher
             pFile.Value = 0;
             if(success)
             {
-                Log(msg.Get(Message.REPAIR_COMPLETE));
+                Log(msg.Get(Message.RepairComplete));
                 updateVersionLabels();
             }
             else
             {
-                Log(msg.Get(Message.REPAIR_FAILED));
+                Log(msg.Get(Message.RepairFail));
             }
 
             SetGameLanguage();
@@ -380,6 +378,11 @@ namespace Crysis_Wars_Launcher
             filesToRepair = config.getInvalidFiles((BackgroundWorker)sender);
         }
 
+        private void fileCheckWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            pBar.Value = e.ProgressPercentage;
+        }
+
         private void fileCheckWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             config.repairAll(filesToRepair);
@@ -388,7 +391,7 @@ namespace Crysis_Wars_Launcher
         public void updateLauncher()
         {
             lockControls();
-            Log(msg.Get(Message.DOWNLOAD_LAUNCHER_UPDATE));
+            Log(msg.Get(Message.DownloadingLauncherUpdate));
             pFile.Value = 0;
 
             using (WebClient client = new WebClient())
@@ -402,7 +405,7 @@ namespace Crysis_Wars_Launcher
                 }
                 catch (Exception e)
                 {
-                    Log(msg.Get(Message.ERROR_DOWNLOAD_LAUNCHER_UPDATER) + e.Message);
+                    Log(msg.Get(Message.ErrorDownloadingUpdaterExe) + e.Message);
                 }
 
                 client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(client_DownloadProgressChanged);
@@ -418,7 +421,7 @@ namespace Crysis_Wars_Launcher
                 }
                 catch(Exception e)
                 {
-                    Log(msg.Get(Message.ERROR_DOWNLOAD_LAUNCHER_UPDATE) + e.Message);
+                    Log(msg.Get(Message.FailedToDownload) + e.Message);
                 }
             }
         }
@@ -436,11 +439,11 @@ namespace Crysis_Wars_Launcher
             FileInfo file = new FileInfo("launcher_update.zip");
             if (file.Length < 1024)
             {
-                Log(msg.Get(Message.ERROR_DOWNLOAD_LAUNCHER_UPDATE) + msg.Get(Message.FILE_SIZE_IS) + file.Length + " Bytes");
+                Log(msg.Get(Message.FailedToDownload) + msg.Get(Message.FileSizeIs) + file.Length + " Bytes");
                 return;
             }
 
-            Log(msg.Get(Message.UPDATING_LAUNCHER));
+            Log(msg.Get(Message.UpterStart));
             Process proc = new Process();
             proc.StartInfo.FileName = "Crysis Wars Launcher Updater.exe";
             proc.StartInfo.Arguments = Process.GetCurrentProcess().Id.ToString();
@@ -479,16 +482,16 @@ namespace Crysis_Wars_Launcher
                 langId = languageSelectBox.SelectedIndex;
                 Language lang = (Language)langId;
                 msg = new Messages(lang);
-                cmdUpdateCheck.Text = msg.Get(Message.UPDATE_CHECK);
-                cmdUpdate.Text = msg.Get(Message.INSTALL_UPDATE);
-                cmdRepair.Text = msg.Get(Message.REPAIR);
-                cmdExit.Text = msg.Get(Message.EXIT);
-                cmdLaunch.Text = msg.Get(Message.LAUNCH);
-                cmdServerFiles.Text = msg.Get(Message.SERVER_FILES);
-                lblInstalledVersionCaption.Text = msg.Get(Message.INSTALLED_VERSION_LBL);
-                lblLatestVersionCaption.Text = msg.Get(Message.LATEST_VERSION_LBL);
-                lblProgress.Text = msg.Get(Message.PROGRESS);
-                lblCurrentFile.Text = msg.Get(Message.CURRENT_FILE);
+                cmdUpdateCheck.Text = msg.Get(Message.MenuUpdateCheck);
+                cmdUpdate.Text = msg.Get(Message.MenuPatchInstall);
+                cmdRepair.Text = msg.Get(Message.MenuRepair);
+                cmdExit.Text = msg.Get(Message.MenuExit);
+                cmdLaunch.Text = msg.Get(Message.Launch);
+                cmdServerFiles.Text = msg.Get(Message.ServerFiles);
+                lblInstalledVersionCaption.Text = msg.Get(Message.InstalledVersion);
+                lblLatestVersionCaption.Text = msg.Get(Message.LatestVersion);
+                lblProgress.Text = msg.Get(Message.Progress);
+                lblCurrentFile.Text = msg.Get(Message.CurrentFile);
 
                 SetGameLanguage();
 
@@ -521,31 +524,31 @@ namespace Crysis_Wars_Launcher
             {
                 default: 
                     return false;
-                case Language.EN:
+                case Language.English:
                     pakFile = "English";
                     break;
-                case Language.ES:
+                case Language.Spanish:
                     pakFile = "Spanish";
                     break;
-                case Language.RU:
+                case Language.Russian:
                     pakFile = "Russian";
                     break;
-                case Language.DE:
+                case Language.German:
                     pakFile = "German";
                     break;
-                case Language.PL:
+                case Language.Polish:
                     pakFile = "Polish";
                     break;
-                case Language.CS:
+                case Language.Czech:
                     pakFile = "Czech";
                     break;
-                case Language.FR:
+                case Language.French:
                     pakFile = "French";
                     break;
-                case Language.HU:
+                case Language.Hungarian:
                     pakFile = "Hungarian";
                     break;
-                case Language.IT:
+                case Language.Italian:
                     pakFile = "Italian";
                     break;
             }
@@ -563,31 +566,31 @@ namespace Crysis_Wars_Launcher
             {
                 default:
                     return;
-                case Language.EN:
+                case Language.English:
                     pakFile = "English";
                     break;
-                case Language.ES:
+                case Language.Spanish:
                     pakFile = "Spanish";
                     break;
-                case Language.RU:
+                case Language.Russian:
                     pakFile = "Russian";
                     break;
-                case Language.DE:
+                case Language.German:
                     pakFile = "German";
                     break;
-                case Language.PL:
+                case Language.Polish:
                     pakFile = "Polish";
                     break;
-                case Language.CS:
+                case Language.Czech:
                     pakFile = "Czech";
                     break;
-                case Language.FR:
+                case Language.French:
                     pakFile = "French";
                     break;
-                case Language.HU:
+                case Language.Hungarian:
                     pakFile = "Hungarian";
                     break;
-                case Language.IT:
+                case Language.Italian:
                     pakFile = "Italian";
                     break;
             }

@@ -222,6 +222,7 @@ namespace Crysis_Wars_Launcher
             // 
             this.fileCheckWorker.WorkerReportsProgress = true;
             this.fileCheckWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.fileCheckWorker_DoWork);
+            this.fileCheckWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.fileCheckWorker_ProgressChanged);
             this.fileCheckWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.fileCheckWorker_RunWorkerCompleted);
             // 
             // cmdServerFiles

@@ -51,7 +51,7 @@ namespace Crysis_Wars_Launcher
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(this, mainForm.msg.Get(Message.ERROR_DOWNLOAD_SERVER_FILES) + ex.Message, "Download Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(this, mainForm.msg.Get(Message.ServerFiles_Error) + ex.Message, "Download Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     downloading = false;
                 }
             }
@@ -69,7 +69,7 @@ namespace Crysis_Wars_Launcher
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, mainForm.msg.Get(Message.ERROR_DELETE_SERVER_FILES) + ex.Message, "Delete Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, mainForm.msg.Get(Message.DeleteServerFile_Error) + ex.Message, "Delete Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -84,7 +84,7 @@ namespace Crysis_Wars_Launcher
         {
             if (!Directory.Exists("Server"))
             {
-                MessageBox.Show(this, mainForm.msg.Get(Message.DOWNLOAD_SERVER_FILES_FIRST), "Launch Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, mainForm.msg.Get(Message.ServerNotDownloaded), "Launch Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -98,7 +98,7 @@ namespace Crysis_Wars_Launcher
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, mainForm.msg.Get(Message.ERROR_LAUNCH_SERVER_MANAGER) + ex.Message, "Launch Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, mainForm.msg.Get(Message.ServerManager_Error) + ex.Message, "Launch Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             } 
         }
 
@@ -113,7 +113,7 @@ namespace Crysis_Wars_Launcher
         {
             if (e.Error != null)
             {
-                MessageBox.Show(this, mainForm.msg.Get(Message.ERROR_DOWNLOAD_SERVER_FILES) + e.Error.Message, "Download Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, mainForm.msg.Get(Message.ServerFiles_Error) + e.Error.Message, "Download Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 downloading = false;
                 return;
             }
@@ -121,7 +121,7 @@ namespace Crysis_Wars_Launcher
             FileInfo fi = new FileInfo("cwserver.zip");
             if (fi != null && fi.Length < 1024) // it's likely an html error page
             {
-                MessageBox.Show(this, mainForm.msg.Get(Message.ERROR_SERVER_FILES_TOO_SMALL) + fi.Length.ToString() + " Bytes", "Download Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, mainForm.msg.Get(Message.ServerFiles_Error_Size) + fi.Length.ToString() + " Bytes", "Download Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
             {
@@ -136,11 +136,11 @@ namespace Crysis_Wars_Launcher
                     // Cleanup
                     File.Delete("cwserver.zip");
 
-                    MessageBox.Show(mainForm.msg.Get(Message.SERVER_FILES_DOWNLOAD_SUCCESS));
+                    MessageBox.Show(mainForm.msg.Get(Message.ServerFiles_DownloadDone));
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(this, mainForm.msg.Get(Message.ERROR_EXTRACT_SERVER_FILES) + ex.Message, "Extract Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(this, mainForm.msg.Get(Message.ServerFiles_ExtractDone_Error) + ex.Message, "Extract Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
 
@@ -154,10 +154,10 @@ namespace Crysis_Wars_Launcher
 
         public void ApplyLocalizedText()
         {
-            this.Text = mainForm.msg.Get(Message.SERVER_FILES);
-            cmdServerFiles.Text = mainForm.msg.Get(Message.DOWNLOAD_SERVER_FILES);
-            cmdDelete.Text = mainForm.msg.Get(Message.DELETE_SERVER_FILES);
-            cmdLaunchServer.Text = mainForm.msg.Get(Message.LAUNCH_SERVER_MANAGER);
+            this.Text = mainForm.msg.Get(Message.ServerFiles);
+            cmdServerFiles.Text = mainForm.msg.Get(Message.ServerFiles_DownloadText);
+            cmdDelete.Text = mainForm.msg.Get(Message.ServerFiles_DeleteText);
+            cmdLaunchServer.Text = mainForm.msg.Get(Message.ServerFiles_LaunchText);
         }
     }
 }
