@@ -188,6 +188,11 @@ namespace Launcher.Tests
             return data;
         }
 
+        public static string md5(byte[] data)
+        {
+            return BitConverter.ToString(MD5.Create().ComputeHash(data)).Replace("-", "");
+        }
+
         // Lays out an update server in a new folder: each game file, the config and the update archive; returns its file:// URL
         public static string server(long version, string launcher = "1.0.0.0")
         {
@@ -201,8 +206,7 @@ namespace Launcher.Tests
                     Directory.CreateDirectory(Path.GetDirectoryName(path));
                     File.WriteAllBytes(path, file.Value);
                     archive.CreateEntryFromFile(path, file.Key);
-                    string md5 = BitConverter.ToString(MD5.Create().ComputeHash(file.Value)).Replace("-", "");
-                    config.Add("file=" + file.Key + "|" + file.Value.Length + "|" + md5);
+                    config.Add("file=" + file.Key + "|" + file.Value.Length + "|" + md5(file.Value));
                 }
             }
             File.WriteAllLines(Path.Combine(folder, "validation.cfg"), config);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 using Crysis_Wars_Launcher;
 using Xunit;
@@ -115,11 +114,9 @@ namespace Launcher.Tests
         {
             string path = Path.GetTempFileName();
             File.WriteAllBytes(path, Folders.bytes(100, 1));
-            string md5 = BitConverter.ToString(MD5.Create().ComputeHash(Folders.bytes(100, 1))).Replace("-", "");
-            string otherMd5 = BitConverter.ToString(MD5.Create().ComputeHash(Folders.bytes(100, 2))).Replace("-", "");
 
-            Assert.True(new FileValidator(path, 100, md5).isValid());
-            Assert.False(new FileValidator(path, 100, otherMd5).isValid());
+            Assert.True(new FileValidator(path, 100, Folders.md5(Folders.bytes(100, 1))).isValid());
+            Assert.False(new FileValidator(path, 100, Folders.md5(Folders.bytes(100, 2))).isValid());
         }
     }
 }
