@@ -31,7 +31,7 @@ namespace Launcher.Tests
                 Process game = UI.field<Process>(form, "gameProcess");
                 try
                 {
-                    Assert.Single(UI.processes("Bin32\\Crysis.exe -dx9 -mod Falcon"));
+                    UI.pump(() => UI.processes("Bin32\\Crysis.exe -dx9 -mod Falcon").Count == 1, 10);
                     UI.click(form, "cmdLaunch");
                     Assert.Same(game, UI.field<Process>(form, "gameProcess"));
                     Assert.Single(UI.processes("Crysis.exe -dx9"));

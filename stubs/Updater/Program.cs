@@ -5,6 +5,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
+using System.Threading;
 
 namespace StandIn
 {
@@ -13,13 +15,11 @@ namespace StandIn
         static void Main(string[] args)
         {
             Console.WriteLine("Updater started with: " + String.Join(" ", args));
-            try
+            // Process.WaitForExit returns at once under Mono for a process that is not a child
+            int launcher = int.Parse(args[0]);
+            while (Process.GetProcesses().Any(process => process.Id == launcher))
             {
-                Process.GetProcessById(int.Parse(args[0])).WaitForExit();
-            }
-            catch (ArgumentException)
-            {
-                // the launcher has exited already
+                Thread.Sleep(200);
             }
 
             String folder = AppDomain.CurrentDomain.BaseDirectory;
