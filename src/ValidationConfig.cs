@@ -148,7 +148,7 @@ namespace Crysis_Wars_Launcher
         private void archive_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             ((WebClient)sender).Dispose();
-            if (e.Error != null || !File.Exists(archiveFile))
+            if (e.Error != null)
             {
                 mainForm.Log(mainForm.msg.Get(Message.ServerNotFound));
                 mainForm.updateComplete(false);
