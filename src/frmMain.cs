@@ -22,7 +22,7 @@ namespace Crysis_Wars_Launcher
         private List<FileValidator> filesToRepair;
         private frmServer serverForm;
         private int langId = -1;
-        public Messages msg;
+        public Messages msg = new Messages(Language.English);
         private Process gameProcess = null;
 
         public frmMain()
@@ -81,7 +81,9 @@ namespace Crysis_Wars_Launcher
             }
             baseUrl = proto + url;
 
-            cmdUpdateCheck_Click(sender, e);
+            lockControls();
+            updateCheck();
+            unlockControls();
         }
 
         private void SetDefaultLanguage()

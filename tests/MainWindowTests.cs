@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -76,6 +77,37 @@ namespace Launcher.Tests
                 Assert.False(UI.field<CheckBox>(form, "chkFalcon").Checked);
                 Assert.True(UI.field<CheckBox>(form, "chkBorderlessWindow").Checked);
                 Assert.Equal((int)Language.Italian, UI.field<ComboBox>(form, "languageSelectBox").SelectedIndex);
+            });
+        }
+
+        [Fact]
+        public void unreadableSettingsAreLoggedAndStartGoesOn()
+        {
+            UI.run(() =>
+            {
+                Folders.game();
+                // the settings file is the one that saving a changed setting writes
+                UI.settings["language"] = 0;
+                UI.settings.Save();
+                string file = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories)
+                    .OrderBy(File.GetLastWriteTimeUtc).Last();
+                string saved = File.ReadAllText(file);
+                File.WriteAllText(file, "garbage<<");
+                try
+                {
+                    UI.settings.Reload();
+                    frmMain form = UI.open();
+
+                    Assert.Equal("Failed to read launcher settings", UI.log(form)[0]);
+                    Assert.StartsWith("Crysis Wars Launcher v", UI.log(form)[1]);
+                    Assert.Equal("Repair", form.Controls["cmdRepair"].Text);
+                    Assert.Equal("Unknown", UI.field<Label>(form, "lblLatestVersion").Text);
+                }
+                finally
+                {
+                    File.WriteAllText(file, saved);
+                    UI.settings.Reload();
+                }
             });
         }
 
