@@ -387,6 +387,12 @@ namespace Crysis_Wars_Launcher
 
         private void fileCheckWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Log(msg.Get(Message.FileValidationError) + e.Error.Message);
+                repairComplete(false);
+                return;
+            }
             config.repairAll(filesToRepair);
         }
 
@@ -408,6 +414,7 @@ namespace Crysis_Wars_Launcher
                 catch (Exception e)
                 {
                     Log(msg.Get(Message.ErrorDownloadingUpdaterExe) + e.Message);
+                    return;
                 }
 
                 client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(client_DownloadProgressChanged);
@@ -437,6 +444,11 @@ namespace Crysis_Wars_Launcher
         // complete updating
         private void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Log(msg.Get(Message.FailedToDownload) + e.Error.Message);
+                return;
+            }
 
             FileInfo file = new FileInfo("launcher_update.zip");
             if (file.Length < 1024)

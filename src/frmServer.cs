@@ -62,9 +62,9 @@ namespace Crysis_Wars_Launcher
         {
             try
             {
-                if (Directory.Exists("Server"))
+                if (Directory.Exists(Application.StartupPath + Path.DirectorySeparatorChar + "Server"))
                 {
-                    Directory.Delete("Server", true);
+                    Directory.Delete(Application.StartupPath + Path.DirectorySeparatorChar + "Server", true);
                 }
             }
             catch (Exception ex)
@@ -82,7 +82,7 @@ namespace Crysis_Wars_Launcher
         // Launch Server Manager clicked
         private void cmdLaunchServer_Click(object sender, EventArgs e)
         {
-            if (!Directory.Exists("Server"))
+            if (!Directory.Exists(Application.StartupPath + Path.DirectorySeparatorChar + "Server"))
             {
                 MessageBox.Show(this, mainForm.msg.Get(Message.ServerNotDownloaded), "Launch Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Windows.Forms;
 using Crysis_Wars_Launcher;
 using Xunit;
@@ -75,21 +77,33 @@ namespace Launcher.Tests
             });
         }
 
+        // A server that names a newer launcher and holds the updater and the launcher update where asked; returns its URL
+        private static string newerLauncherServer(bool updater, bool archive)
+        {
+            string server = new Uri(Folders.server(7, "99.0")).LocalPath;
+            if (updater)
+            {
+                File.Copy(Path.Combine(UI.TestFolder, "Crysis Wars Launcher Updater.exe"), Path.Combine(server, "Crysis Wars Launcher Updater.exe"));
+            }
+            if (archive)
+            {
+                using (ZipArchive zip = ZipFile.Open(Path.Combine(server, "launcher_update.zip"), ZipArchiveMode.Create))
+                {
+                    zip.CreateEntryFromFile(Path.Combine(UI.TestFolder, "Crysis Wars Launcher.exe"), "Crysis Wars Launcher.exe");
+                }
+            }
+            return new Uri(server).AbsoluteUri + "/";
+        }
+
         [Fact]
         public void newerLauncherStartsUpdaterAndCloses()
         {
             UI.run(() =>
             {
                 Folders.game();
-                string server = new Uri(Folders.server(7, "99.0")).LocalPath;
-                File.Copy(Path.Combine(UI.TestFolder, "Crysis Wars Launcher Updater.exe"), Path.Combine(server, "Crysis Wars Launcher Updater.exe"));
-                using (ZipArchive archive = ZipFile.Open(Path.Combine(server, "launcher_update.zip"), ZipArchiveMode.Create))
-                {
-                    archive.CreateEntryFromFile(Path.Combine(UI.TestFolder, "Crysis Wars Launcher.exe"), "Crysis Wars Launcher.exe");
-                }
                 frmMain form = UI.open();
                 form.useHttp = true;
-                form.baseUrl = new Uri(server).AbsoluteUri + "/";
+                form.baseUrl = newerLauncherServer(true, true);
                 UI.click(form, "cmdUpdateCheck");
                 UI.pump(() => form.IsDisposed);
 
@@ -97,6 +111,30 @@ namespace Launcher.Tests
                 UI.pump(() => UI.processes(updater).Count == 1, 10);
                 Process.GetProcessById(UI.processes(updater)[0]).Kill();
                 Assert.True(File.Exists("launcher_update.zip"));
+            });
+        }
+
+        [Fact]
+        public void failedLauncherUpdateDownloadIsLoggedAndLauncherStays()
+        {
+            UI.run(() =>
+            {
+                // no updater: the launcher update is not downloaded
+                Folders.game();
+                frmMain form = UI.open(newerLauncherServer(false, true));
+                DateTime waited = DateTime.Now.AddSeconds(2);
+                UI.pump(() => DateTime.Now > waited);
+                List<string> log = UI.log(form);
+                Assert.StartsWith("Error downloading launcher updater: ", log[log.Count - 3]);
+                Assert.Equal("New version found: 7", log[log.Count - 1]);
+                Assert.False(File.Exists("launcher_update.zip"));
+
+                // no launcher update: its download error is logged
+                form.baseUrl = newerLauncherServer(true, false);
+                UI.click(form, "cmdUpdateCheck");
+                UI.pump(() => UI.log(form).Last().StartsWith("Error downloading launcher update: "));
+                Assert.Contains("launcher_update.zip", UI.log(form).Last());
+                Assert.False(form.IsDisposed);
             });
         }
     }
