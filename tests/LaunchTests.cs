@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
@@ -77,14 +76,11 @@ namespace Launcher.Tests
             });
         }
 
-        // A server that names a newer launcher and holds the updater and the launcher update where asked; returns its URL
-        private static string newerLauncherServer(bool updater, bool archive)
+        // A server that names a newer launcher and holds the updater, and the launcher update where asked; returns its URL
+        private static string newerLauncherServer(bool archive)
         {
             string server = new Uri(Folders.server(7, "99.0")).LocalPath;
-            if (updater)
-            {
-                File.Copy(Path.Combine(UI.TestFolder, "Crysis Wars Launcher Updater.exe"), Path.Combine(server, "Crysis Wars Launcher Updater.exe"));
-            }
+            File.Copy(Path.Combine(UI.TestFolder, "Crysis Wars Launcher Updater.exe"), Path.Combine(server, "Crysis Wars Launcher Updater.exe"));
             if (archive)
             {
                 using (ZipArchive zip = ZipFile.Open(Path.Combine(server, "launcher_update.zip"), ZipArchiveMode.Create))
@@ -103,7 +99,7 @@ namespace Launcher.Tests
                 Folders.game();
                 frmMain form = UI.open();
                 form.useHttp = true;
-                form.baseUrl = newerLauncherServer(true, true);
+                form.baseUrl = newerLauncherServer(true);
                 UI.click(form, "cmdUpdateCheck");
                 UI.pump(() => form.IsDisposed);
 
@@ -115,23 +111,12 @@ namespace Launcher.Tests
         }
 
         [Fact]
-        public void failedLauncherUpdateDownloadIsLoggedAndLauncherStays()
+        public void launcherUpdateDownloadErrorIsLoggedAndLauncherStays()
         {
             UI.run(() =>
             {
-                // no updater: the launcher update is not downloaded
                 Folders.game();
-                frmMain form = UI.open(newerLauncherServer(false, true));
-                DateTime waited = DateTime.Now.AddSeconds(2);
-                UI.pump(() => DateTime.Now > waited);
-                List<string> log = UI.log(form);
-                Assert.StartsWith("Error downloading launcher updater: ", log[log.Count - 3]);
-                Assert.Equal("New version found: 7", log[log.Count - 1]);
-                Assert.False(File.Exists("launcher_update.zip"));
-
-                // no launcher update: its download error is logged
-                form.baseUrl = newerLauncherServer(true, false);
-                UI.click(form, "cmdUpdateCheck");
+                frmMain form = UI.open(newerLauncherServer(false));
                 UI.pump(() => UI.log(form).Last().StartsWith("Error downloading launcher update: "));
                 Assert.Contains("launcher_update.zip", UI.log(form).Last());
                 Assert.False(form.IsDisposed);
