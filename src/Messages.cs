@@ -228,16 +228,15 @@ namespace Crysis_Wars_Launcher
             messages[(int)Message.FileSizeIs, (int)Language.Hungarian] = "a fájl mérete ";
             messages[(int)Message.FileSizeIs, (int)Language.Italian] = "la dimensione del file è ";
 
-            // The member name is spelled "Upter" here; keep that spelling when referring to it.
-            messages[(int)Message.UpterStart, (int)Language.English] = "Updating launcher...";
-            messages[(int)Message.UpterStart, (int)Language.Spanish] = "Actualizando lanzador...";
-            messages[(int)Message.UpterStart, (int)Language.Russian] = "Обновление программы запуска...";
-            messages[(int)Message.UpterStart, (int)Language.German] = "Launcher wird aktualisiert...";
-            messages[(int)Message.UpterStart, (int)Language.Polish] = "Aktualizuję program uruchamiający...";
-            messages[(int)Message.UpterStart, (int)Language.Czech] = "Aktualizace spouštěče...";
-            messages[(int)Message.UpterStart, (int)Language.French] = "Mise à jour du lanceur...";
-            messages[(int)Message.UpterStart, (int)Language.Hungarian] = "Indító frissítése...";
-            messages[(int)Message.UpterStart, (int)Language.Italian] = "Aggiornamento del programma di avvio...";
+            messages[(int)Message.UpdaterStart, (int)Language.English] = "Updating launcher...";
+            messages[(int)Message.UpdaterStart, (int)Language.Spanish] = "Actualizando lanzador...";
+            messages[(int)Message.UpdaterStart, (int)Language.Russian] = "Обновление программы запуска...";
+            messages[(int)Message.UpdaterStart, (int)Language.German] = "Launcher wird aktualisiert...";
+            messages[(int)Message.UpdaterStart, (int)Language.Polish] = "Aktualizuję program uruchamiający...";
+            messages[(int)Message.UpdaterStart, (int)Language.Czech] = "Aktualizace spouštěče...";
+            messages[(int)Message.UpdaterStart, (int)Language.French] = "Mise à jour du lanceur...";
+            messages[(int)Message.UpdaterStart, (int)Language.Hungarian] = "Indító frissítése...";
+            messages[(int)Message.UpdaterStart, (int)Language.Italian] = "Aggiornamento del programma di avvio...";
 
             messages[(int)Message.FileValidationError, (int)Language.English] = "Error validating file: ";
             messages[(int)Message.FileValidationError, (int)Language.Spanish] = "Error al validar el archivo: ";
@@ -270,8 +269,8 @@ namespace Crysis_Wars_Launcher
             messages[(int)Message.NewLauncherVersion, (int)Language.Italian] = "Nuova versione di avvio: ";
 
             // The leading space is there because the caller puts a count in front. For example, 12
-            // + this text gives "12 files loaded from config". Lines 305 and 335 follow the same
-            // pattern.
+            // + this text gives "12 files loaded from config". FilesRequireUpdating and
+            // ValidationCompleteFilesFailedValidation follow the same pattern.
             messages[(int)Message.FilesLoadedFromConfig, (int)Language.English] = " files loaded from config";
             messages[(int)Message.FilesLoadedFromConfig, (int)Language.Spanish] = " archivos cargados desde config";
             messages[(int)Message.FilesLoadedFromConfig, (int)Language.Russian] = " файлы, загруженные из конфигурации";
@@ -352,16 +351,15 @@ namespace Crysis_Wars_Launcher
             messages[(int)Message.ValidationComplete, (int)Language.Hungarian] = "Az érvényesítés befejeződött: ";
             messages[(int)Message.ValidationComplete, (int)Language.Italian] = "Convalida completata: ";
 
-            // The member name is spelled "Compete" here, so search for it as written.
-            messages[(int)Message.ValidationCompeteFilesFailedValidation, (int)Language.English] = " files failed validation";
-            messages[(int)Message.ValidationCompeteFilesFailedValidation, (int)Language.Spanish] = " archivos de validación fallida";
-            messages[(int)Message.ValidationCompeteFilesFailedValidation, (int)Language.Russian] = " файлы не прошли проверку";
-            messages[(int)Message.ValidationCompeteFilesFailedValidation, (int)Language.German] = " Dateien haben die Validierung fehlgeschlagen";
-            messages[(int)Message.ValidationCompeteFilesFailedValidation, (int)Language.Polish] = " walidacja plików nie powiodła się";
-            messages[(int)Message.ValidationCompeteFilesFailedValidation, (int)Language.Czech] = " soubory se nepodařilo ověřit";
-            messages[(int)Message.ValidationCompeteFilesFailedValidation, (int)Language.French] = " les fichiers ont échoué à la validation";
-            messages[(int)Message.ValidationCompeteFilesFailedValidation, (int)Language.Hungarian] = " fájlok ellenőrzése sikertelen";
-            messages[(int)Message.ValidationCompeteFilesFailedValidation, (int)Language.Italian] = " convalida dei file non riuscita";
+            messages[(int)Message.ValidationCompleteFilesFailedValidation, (int)Language.English] = " files failed validation";
+            messages[(int)Message.ValidationCompleteFilesFailedValidation, (int)Language.Spanish] = " archivos de validación fallida";
+            messages[(int)Message.ValidationCompleteFilesFailedValidation, (int)Language.Russian] = " файлы не прошли проверку";
+            messages[(int)Message.ValidationCompleteFilesFailedValidation, (int)Language.German] = " Dateien haben die Validierung fehlgeschlagen";
+            messages[(int)Message.ValidationCompleteFilesFailedValidation, (int)Language.Polish] = " walidacja plików nie powiodła się";
+            messages[(int)Message.ValidationCompleteFilesFailedValidation, (int)Language.Czech] = " soubory se nepodařilo ověřit";
+            messages[(int)Message.ValidationCompleteFilesFailedValidation, (int)Language.French] = " les fichiers ont échoué à la validation";
+            messages[(int)Message.ValidationCompleteFilesFailedValidation, (int)Language.Hungarian] = " fájlok ellenőrzése sikertelen";
+            messages[(int)Message.ValidationCompleteFilesFailedValidation, (int)Language.Italian] = " convalida dei file non riuscita";
 
 
             //launcher End

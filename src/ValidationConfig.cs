@@ -260,7 +260,7 @@ namespace Crysis_Wars_Launcher
                 worker.ReportProgress((i + 1) * 100 / files.Count);
             }
 
-            mainForm.Log(mainForm.msg.Get(Message.ValidationComplete) + invalidFiles.Count + mainForm.msg.Get(Message.ValidationCompeteFilesFailedValidation));
+            mainForm.Log(mainForm.msg.Get(Message.ValidationComplete) + invalidFiles.Count + mainForm.msg.Get(Message.ValidationCompleteFilesFailedValidation));
             return invalidFiles;
         }
 

@@ -457,7 +457,7 @@ namespace Crysis_Wars_Launcher
                 return;
             }
 
-            Log(msg.Get(Message.UpterStart));
+            Log(msg.Get(Message.UpdaterStart));
             Process proc = new Process();
             proc.StartInfo.FileName = "Crysis Wars Launcher Updater.exe";
             proc.StartInfo.Arguments = Process.GetCurrentProcess().Id.ToString();
